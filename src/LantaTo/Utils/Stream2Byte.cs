@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+
+namespace LantaTo.Utils
+{
+    class Stream2Byte
+    {
+        /// <summary>
+        /// Reads Length bytes from the current position, then rewinds so the same stream can be
+        /// read again.
+        /// </summary>
+        public Byte[] StreamToBytes(Stream stream)
+
+        {
+
+            Byte[] bytes = new Byte[stream.Length];
+
+            stream.Read(bytes, 0, bytes.Length);
+
+            stream.Seek(0, SeekOrigin.Begin);
+
+            return bytes;
+
+        }
+
+        public Stream BytesToStream(byte[] bytes)
+        {
+            Stream stream = new MemoryStream(bytes);
+            return stream;
+        }
+
+        public void StreamToFile(Stream stream, string fileName)
+
+        {
+
+            byte[] bytes = new byte[stream.Length];
+
+            stream.Read(bytes, 0, bytes.Length);
+
+            stream.Seek(0, SeekOrigin.Begin);
+
+            // FileMode.Create overwrites an existing file.
+            FileStream fs = new FileStream(fileName, FileMode.Create);
+
+            BinaryWriter bw = new BinaryWriter(fs);
+
+            bw.Write(bytes);
+
+            bw.Close();
+
+            fs.Close();
+
+        }
+
+
+
+        public Stream FileToStream(string fileName)
+
+        {
+
+            // Copies the whole file into memory and closes it, so the returned stream holds no
+            // file handle. FileShare.Read lets other readers open the file meanwhile.
+            FileStream fileStream = new FileStream(fileName, FileMode.Open,
+
+            FileAccess.Read, FileShare.Read);
+
+            byte[] bytes = new Byte[fileStream.Length];
+
+            fileStream.Read(bytes, 0, bytes.Length);
+
+            fileStream.Close();
+
+            Stream stream = new MemoryStream(bytes);
+
+            return stream;
+
+        }
+
+    }
+}

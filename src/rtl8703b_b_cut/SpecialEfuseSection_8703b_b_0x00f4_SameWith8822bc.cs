@@ -1,0 +1,17 @@
+using LantaTo.PropertyManager;
+using TelnezaControlLibrary;
+using System.Windows.Forms;
+
+namespace LantaTo.SpecialEfuseStruction.rtl8703b_b_cut
+{
+    /// <summary>
+    /// This reuses the 8822b c-cut block at 0x00f4 unchanged.
+    /// </summary>
+    class SpecialEfuseSection_8703b_b_0x00f4_SameWith8822bc : LantaTo.SpecialEfuseStruction.rtl8822b_c_cut.SpecialEfuseSection_8822b_c_0x00f4
+    {
+        public SpecialEfuseSection_8703b_b_0x00f4_SameWith8822bc()
+            : base()
+        {
+        }
+    }
+}

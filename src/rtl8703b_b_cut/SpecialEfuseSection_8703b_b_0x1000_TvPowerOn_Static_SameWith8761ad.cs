@@ -1,0 +1,21 @@
+using LantaTo.PropertyManager;
+using TelnezaControlLibrary;
+using System.Windows.Forms;
+
+
+namespace LantaTo.SpecialEfuseStruction.rtl8703b_b_cut
+{
+    /// <summary>
+    /// This has the same layout as the 8761a d-cut static block and adds nothing to it.
+    /// </summary>
+    class SpecialEfuseSection_8703b_b_0x1000_TvPowerOn_Static_SameWith8761ad : LantaTo.SpecialEfuseStruction.rtl8761a_d_cut.SpecialEfuseSection_8761a_d_0x1000_TvPowerOn_Static
+    {
+        public SpecialEfuseSection_8703b_b_0x1000_TvPowerOn_Static_SameWith8761ad()
+            : base()
+        {
+      
+        }
+
+    }
+
+}

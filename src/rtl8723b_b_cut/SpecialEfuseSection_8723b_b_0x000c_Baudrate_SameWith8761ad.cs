@@ -1,0 +1,13 @@
+using LantaTo.PropertyManager;
+using LantaTo.SpecialEfuseStruction.rtl8761a_d_cut;
+
+namespace LantaTo.SpecialEfuseStruction.rtl8723b_b_cut
+{
+    /// <summary>
+    /// Baud rate block is inherited whole from 8761a_d.
+    /// </summary>
+    class SpecialEfuseSection_8723b_b_0x000c_Baudrate_SameWith8761ad :
+        SpecialEfuseSection_8761a_d_0x000c_Baudrate
+    {
+    }
+}

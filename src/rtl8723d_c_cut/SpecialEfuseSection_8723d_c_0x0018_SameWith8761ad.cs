@@ -1,0 +1,12 @@
+using LantaTo.SpecialEfuseStruction.rtl8761a_d_cut;
+
+namespace LantaTo.SpecialEfuseStruction.rtl8723d_c_cut
+{
+    /// <summary>
+    /// Layout, default and fields come entirely from the 8761a_d block at this offset.
+    /// </summary>
+    class SpecialEfuseSection_8723d_c_0x0018_SameWith8761ad :
+        SpecialEfuseSection_8761a_d_0x0018
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using LantaTo.PropertyManager;
+using LantaTo.EfuseStruction.basicType;
+using LantaTo.SpecialEfuseStruction.SpecialDialog;
+using LantaTo.SpecialEfuseStruction.SpecialDialog.utils;
+using LantaTo.AnalysisEngine;
+using System.Xml.Serialization;
+using LantaTo.SpecialEfuseStruction.rtl8761a_d_cut;
+
+namespace LantaTo.SpecialEfuseStruction.rtl8821a_b_cut
+{
+    /// <summary>
+    /// Reuses the 8761a_d section at 0x00fe unchanged; it holds the low power clock choice that
+    /// 0x01E3 refers to.
+    /// </summary>
+    class SpecialEfuseSection_8821a_b_0x00fe_SameWith8761ad : SpecialEfuseSection_8761a_d_0x00fe
+    {
+        public SpecialEfuseSection_8821a_b_0x00fe_SameWith8761ad()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using LantaTo.PropertyManager;
+using LantaTo.EfuseStruction.basicType;
+using LantaTo.SpecialEfuseStruction.SpecialDialog;
+using LantaTo.SpecialEfuseStruction.SpecialDialog.utils;
+using LantaTo.AnalysisEngine;
+using System.Xml.Serialization;
+using LantaTo.SpecialEfuseStruction.rtl8761a_d_cut;
+
+namespace LantaTo.SpecialEfuseStruction.rtl8821a_b_cut
+{
+    class SpecialEfuseSection_8821a_b_0x1060_TvPowerOn_Signal_SameWith8761ad : SpecialEfuseSection_8761a_d_0x1060_TvPowerOn_Signal
+    {
+        public SpecialEfuseSection_8821a_b_0x1060_TvPowerOn_Signal_SameWith8761ad()
+            : base()
+        {
+        }
+
+    }
+}

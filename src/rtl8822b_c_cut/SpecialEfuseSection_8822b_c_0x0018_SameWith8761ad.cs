@@ -1,0 +1,21 @@
+using LantaTo.PropertyManager;
+using LantaTo.EfuseStruction.basicType;
+using LantaTo.SpecialEfuseStruction.SpecialDialog;
+using LantaTo.SpecialEfuseStruction.SpecialDialog.utils;
+using LantaTo.AnalysisEngine;
+using System.Xml.Serialization;
+using LantaTo.SpecialEfuseStruction.rtl8761a_d_cut;
+
+namespace LantaTo.SpecialEfuseStruction.rtl8822b_c_cut
+{
+    /// <summary>
+    /// Reuses the 8761a_d section at 0x0018 with no changes to layout, defaults or choices.
+    /// </summary>
+    class SpecialEfuseSection_8822b_c_0x0018_SameWith8761ad : SpecialEfuseSection_8761a_d_0x0018
+    {
+        public SpecialEfuseSection_8822b_c_0x0018_SameWith8761ad()
+            : base()
+        {
+        }
+    }
+}
