@@ -890,9 +890,9 @@ namespace LantaTo
             sfd.Filter = "(*.*)|*.*";
             sfd.AddExtension = false;
             sfd.RestoreDirectory = true;
-            // Assumes mConfigFilePath contains a backslash. A path such as "C:\\a\\f.bin" splits
-            // into directory "C:\\a" and file name "f.bin".
-            int tempIndex = mConfigFilePath.LastIndexOf('\\');
+            // Splits at the platform's directory separator: "C:\\a\\f.bin" on Windows, "/a/f.bin"
+            // elsewhere, gives directory "C:\\a" or "/a" and file name "f.bin".
+            int tempIndex = mConfigFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             String tempPathDir = mConfigFilePath.Substring(0, tempIndex);
             String tempFileName = mConfigFilePath.Substring(tempIndex + 1, mConfigFilePath.Length - tempIndex - 1);
             sfd.FileName = tempFileName;
@@ -1037,6 +1037,12 @@ namespace LantaTo
 
             String strFileName = file[0];
             OpenConfigFile(strFileName);
+        }
+
+        private void tsmiExit_Click(object sender, EventArgs e)
+        {
+            // Close raises FormClosing, so unsaved changes are asked about first.
+            Close();
         }
 
         private void tsmiAbout_Click(object sender, EventArgs e)
@@ -1381,6 +1387,7 @@ namespace LantaTo
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Size = new Size(173, 22);
             this.tsmiExit.Text = "Exit";
+            this.tsmiExit.Click += new EventHandler(this.tsmiExit_Click);
             // 
             // tsmiSetting
             // 

@@ -1,8 +1,6 @@
 using LantaTo.PropertyManager;
-using LantaTo.EfuseStruction.basicType;
 using LantaTo.SpecialEfuseStruction.SpecialDialog;
 using LantaTo.SpecialEfuseStruction.SpecialDialog.utils;
-using LantaTo.AnalysisEngine;
 using System.Xml.Serialization;
 using LantaTo.SpecialEfuseStruction.rtl8761a_d_cut;
 

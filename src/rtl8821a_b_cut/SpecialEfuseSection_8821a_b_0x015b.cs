@@ -1,8 +1,6 @@
 using LantaTo.PropertyManager;
-using LantaTo.EfuseStruction.basicType;
 using LantaTo.SpecialEfuseStruction.SpecialDialog;
 using LantaTo.SpecialEfuseStruction.SpecialDialog.utils;
-using LantaTo.AnalysisEngine;
 using System.Xml.Serialization;
 
 namespace LantaTo.SpecialEfuseStruction.rtl8821a_b_cut

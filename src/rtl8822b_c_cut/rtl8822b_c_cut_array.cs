@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using LantaTo.DrawHelper;
 
 using TelnezaControlLibrary;
-using Telneza;
-using TelnezaControlLibrary.Convertor;
 using LantaTo.SpecialEfuseStruction;
 using LantaTo.PropertyManager;
-using LantaTo.TableSchema.RTL87A;
 using LantaTo.SpecialEfuseStruction.SpecialDialog.utils;
 
 namespace LantaTo.SpecialEfuseStruction.rtl8822b_c_cut

@@ -1,6 +1,5 @@
 using System;
 using LantaTo.Utils;
-using LantaTo.TableSchema.RTL87A;
 
 namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
 {
