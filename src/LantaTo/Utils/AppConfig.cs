@@ -31,6 +31,9 @@ namespace LantaTo.Utils
         public static void DeleteValue(String key)
         {
             Configuration config = openConfiguration();
+            // Saving after removing an absent key empties the whole file under Mono.
+            if (config.AppSettings.Settings[key] == null)
+                return;
             config.AppSettings.Settings.Remove(key);
             config.Save(ConfigurationSaveMode.Modified);
         }

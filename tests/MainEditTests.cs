@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LantaTo.EfuseStruct;
+using TelnezaControlLibrary;
+using Xunit;
+using static LantaTo.Tests.TestSupport;
+
+namespace LantaTo.Tests
+{
+    public class MainEditTests
+    {
+        private static Main OpenMainWithFile(string name)
+        {
+            Main main = NewMainWindow();
+            string path = WriteTempFile(name, ConfigFile(0x000C, new byte[] { 0x02, 0x80, 0x92, 0x04 }, 0x003C, new byte[] { 0x87, 0x99, 0x23, 0x4C, 0xE0, 0x00 }));
+            Call(main, "OpenConfigFile", path);
+            return main;
+        }
+
+        private static object SelectNode(Main main, string text)
+        {
+            TreeView tree = Get<TreeView>(main, "trvConfigFile");
+            tree.SelectedNode = FindNode(tree.Nodes, text);
+            Application.DoEvents();
+            return tree.SelectedNode.Tag;
+        }
+
+        private static List<string> ClickAndAnswer(Action click, DialogResult result = DialogResult.OK)
+        {
+            return AnswerModal(form => !(form is Main), null, click, result);
+        }
+
+        [Fact]
+        public void EditEntry_ConvertsTextAndSavesNewLength()
+        {
+            using (Main main = OpenMainWithFile("entry.bin"))
+            {
+                object entry = SelectNode(main, "Data entry[1], Offset: 0x003C, Length: 6");
+                RichTextWithRowNumber text = Get<RichTextWithRowNumber>(entry, "rtbDataSectionDisplay");
+                Assert.Equal("87 99 23 4C E0 00 ", text.Text);
+                Get<RadioButton>(entry, "rbDataSectionLittleEndian").PerformClick();
+                Assert.Equal("00 E0 4C 23 99 87 ", text.Text);
+                Get<RadioButton>(entry, "rbDataSectionBinary").PerformClick();
+                Assert.Equal("00000000 11100000 01001100 00100011 10011001 10000111 ", text.Text);
+
+                text.Text = "00110011 00100010 00010001";
+                Get<Button>(entry, "btnDataSectionSave").PerformClick();
+                Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "Data entry[1], Offset: 0x003C, Length: 3"));
+                Assert.Equal(new byte[] { 0x3C, 0, 3, 0x11, 0x22, 0x33 }, Get<byte[]>(main, "mCurrentConfigFileData").Skip(13));
+            }
+        }
+
+        [Fact]
+        public void EditEfuseSection_ChecksLengthBeforeWritingBack()
+        {
+            using (Main main = OpenMainWithFile("efuse.bin"))
+            {
+                object section = SelectNode(main, "Efuse: bd_address");
+                RichTextWithRowNumber text = Get<RichTextWithRowNumber>(section, "rtbDataSectionDisplay");
+                text.Text = "01 02 03 04 05 06 07";
+                List<string> message = ClickAndAnswer(() => Get<Button>(section, "btnDataSectionSave").PerformClick());
+                Assert.Contains(message, line => line.Contains("total length of current Efuse Entry is: 6"));
+                Assert.Equal(0x87, Get<byte[]>(main, "mCurrentConfigFileData")[16]);
+
+                text.Text = "01 02 03 04 05 06";
+                Get<Button>(section, "btnDataSectionSave").PerformClick();
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, Get<byte[]>(main, "mCurrentConfigFileData").Skip(16));
+                Assert.True(Get<bool>(main, "isDataUpdate"));
+            }
+        }
+
+        [Fact]
+        public void Delete_RemovesOnlyTopLevelEntries()
+        {
+            using (Main main = OpenMainWithFile("delete.bin"))
+            {
+                ToolStripButton delete = Get<ToolStripButton>(main, "tsbDelete");
+                SelectNode(main, "Efuse: baudrate");
+                Assert.Contains(ClickAndAnswer(delete.PerformClick), line => line.Contains("Only can delete Data Entry"));
+
+                SelectNode(main, "Data entry[0], Offset: 0x000C, Length: 4");
+                ClickAndAnswer(delete.PerformClick);
+                TreeNode root = Get<TreeView>(main, "trvConfigFile").Nodes[0];
+                Assert.Equal(new[] { "Signature: 0x8723AB55", "Length: 9", "Data entry[0], Offset: 0x003C, Length: 6" }, root.Nodes.Cast<TreeNode>().Select(node => node.Text));
+            }
+        }
+
+        [Fact]
+        public void Save_WritesChosenFileAndExitAsksFirst()
+        {
+            using (Main main = OpenMainWithFile("save.bin"))
+            {
+                SelectNode(main, "Data entry[0], Offset: 0x000C, Length: 4");
+                ClickAndAnswer(Get<ToolStripButton>(main, "tsbDelete").PerformClick);
+                string target = Path.Combine(Path.GetTempPath(), "lantato-tests", "saved.bin");
+                File.Delete(target);
+                AnswerModal(form => form.Text == "Save As", form =>
+                {
+                    Control fileName = form.Controls.Cast<Control>().First(control => control.GetType() == typeof(ComboBox) && control.Text == "save.bin");
+                    fileName.Text = target;
+                    form.Controls.Cast<Control>().OfType<Button>().First(button => button.Text == "Save").PerformClick();
+                }, Get<ToolStripButton>(main, "tsbSave").PerformClick);
+                Assert.Equal(ConfigFile(0x003C, new byte[] { 0x87, 0x99, 0x23, 0x4C, 0xE0, 0x00 }), File.ReadAllBytes(target));
+
+                SelectNode(main, "Data entry[0], Offset: 0x003C, Length: 6");
+                ClickAndAnswer(Get<ToolStripButton>(main, "tsbDelete").PerformClick);
+                List<string> question = ClickAndAnswer(Get<ToolStripMenuItem>(main, "tsmiExit").PerformClick, DialogResult.Cancel);
+                Assert.Contains(question, line => line.Contains("Data had changed, Save and exit?"));
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void ChipType_SwitchesOrShowsNotSupported()
+        {
+            using (Main main = OpenMainWithFile("chip.bin"))
+            {
+                ToolStripMenuItem chipType = Get<ToolStripMenuItem>(main, "tsmiSettingChipType");
+                ToolStripMenuItem group8723A = chipType.DropDownItems.Cast<ToolStripMenuItem>().First(item => item.Text == "8723A");
+                List<string> refused = ClickAndAnswer(group8723A.DropDownItems[0].PerformClick);
+                Assert.Contains(refused, line => line.Contains("not support chip type: rtl8723a-a_cut"));
+                Assert.Equal("", Utils.InfoSaveManager.getChipSettingNumber());
+
+                ToolStripMenuItem group8761A = chipType.DropDownItems.Cast<ToolStripMenuItem>().First(item => item.Text == "8761A");
+                ClickAndAnswer(group8761A.DropDownItems[3].PerformClick);
+                Assert.Equal("8761", Utils.InfoSaveManager.getChipSettingNumber());
+                Assert.True(((ToolStripMenuItem)group8761A.DropDownItems[3]).Checked);
+                Assert.Equal("Chip Id: rtl8761a_d_cut", Get<ToolStripStatusLabel>(main, "tsslChipId").Text);
+                Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "Efuse: bd_address"));
+                Utils.InfoSaveManager.deleteChipSetting();
+            }
+        }
+
+        [Fact]
+        public void SpecialFolder_UnderFirmwareIsUsedAndRestoredAtStart()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "lantato-tests", "sdk");
+            string makefileDir = Path.Combine(folder, "firmware", "projects");
+            string otpDir = Path.Combine(folder, "firmware", "platform", "S3C2410", "otp", "include");
+            Directory.CreateDirectory(makefileDir);
+            Directory.CreateDirectory(otpDir);
+            foreach (string[] file in new[] { new[] { makefileDir, "Makefile.include.gen" }, new[] { otpDir, "otp.h" } })
+            {
+                using (Stream resource = typeof(Main).Assembly.GetManifestResourceStream("LantaTo.Resource.rtl8761a_d_cut." + file[1]))
+                using (FileStream copy = File.Create(Path.Combine(file[0], file[1])))
+                    resource.CopyTo(copy);
+            }
+            GlobalGenerateEfuseStructObject.initial();
+            Assert.True(GlobalGenerateEfuseStructObject.getInstance().setSpecialFolder(folder));
+            Assert.Equal("bd_address", GlobalGenerateEfuseStructObject.getInstance().getMatchedStructObject(0x3C).VarName);
+
+            Utils.InfoSaveManager.deleteChipSetting();
+            Utils.InfoSaveManager.setSpecialFolder(folder);
+            using (Main main = new Main())
+            {
+                Assert.Equal("Special Folder: " + folder, Get<ToolStripStatusLabel>(main, "tsslSpecialFolder").Text);
+            }
+            Utils.InfoSaveManager.deleteSpecialFolder();
+        }
+    }
+}
