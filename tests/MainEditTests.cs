@@ -15,7 +15,7 @@ namespace LantaTo.Tests
         private static Main OpenMainWithFile(string name)
         {
             Main main = NewMainWindow();
-            string path = WriteTempFile(name, ConfigFile(0x000C, new byte[] { 0x02, 0x80, 0x92, 0x04 }, 0x003C, new byte[] { 0x87, 0x99, 0x23, 0x4C, 0xE0, 0x00 }));
+            string path = WriteTempFile(name, ConfigFile(0x0000, new byte[] { 0x01, 0x02, 0x03, 0x04 }, 0x003C, new byte[] { 0x87, 0x99, 0x23, 0x4C, 0xE0, 0x00 }));
             Call(main, "OpenConfigFile", path);
             return main;
         }
@@ -58,16 +58,18 @@ namespace LantaTo.Tests
         {
             using (Main main = OpenMainWithFile("efuse.bin"))
             {
-                object section = SelectNode(main, "Efuse: bd_address");
+                // The entry holds the first 4 of the field's 12 bytes.
+                object section = SelectNode(main, "Efuse: reserved_0x0000");
                 RichTextWithRowNumber text = Get<RichTextWithRowNumber>(section, "rtbDataSectionDisplay");
-                text.Text = "01 02 03 04 05 06 07";
+                Assert.Equal("01 02 03 04 ", text.Text);
+                text.Text = "01 02 03 04 05 06 07 08 09 0A 0B 0C 0D";
                 List<string> message = ClickAndAnswer(() => Get<Button>(section, "btnDataSectionSave").PerformClick());
-                Assert.Contains(message, line => line.Contains("total length of current Efuse Entry is: 6"));
-                Assert.Equal(0x87, Get<byte[]>(main, "mCurrentConfigFileData")[16]);
+                Assert.Contains(message, line => line.Contains("total length of current Efuse Entry is: 12"));
+                Assert.Equal(1, Get<byte[]>(main, "mCurrentConfigFileData")[9]);
 
-                text.Text = "01 02 03 04 05 06";
+                text.Text = "0A 0B 0C 0D";
                 Get<Button>(section, "btnDataSectionSave").PerformClick();
-                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, Get<byte[]>(main, "mCurrentConfigFileData").Skip(16));
+                Assert.Equal(new byte[] { 0x0A, 0x0B, 0x0C, 0x0D }, Get<byte[]>(main, "mCurrentConfigFileData").Skip(9).Take(4));
                 Assert.True(Get<bool>(main, "isDataUpdate"));
             }
         }
@@ -78,10 +80,10 @@ namespace LantaTo.Tests
             using (Main main = OpenMainWithFile("delete.bin"))
             {
                 ToolStripButton delete = Get<ToolStripButton>(main, "tsbDelete");
-                SelectNode(main, "Efuse: baudrate");
+                SelectNode(main, "Efuse: reserved_0x0000");
                 Assert.Contains(ClickAndAnswer(delete.PerformClick), line => line.Contains("Only can delete Data Entry"));
 
-                SelectNode(main, "Data entry[0], Offset: 0x000C, Length: 4");
+                SelectNode(main, "Data entry[0], Offset: 0x0000, Length: 4");
                 ClickAndAnswer(delete.PerformClick);
                 TreeNode root = Get<TreeView>(main, "trvConfigFile").Nodes[0];
                 Assert.Equal(new[] { "Signature: 0x8723AB55", "Length: 9", "Data entry[0], Offset: 0x003C, Length: 6" }, root.Nodes.Cast<TreeNode>().Select(node => node.Text));
@@ -93,7 +95,7 @@ namespace LantaTo.Tests
         {
             using (Main main = OpenMainWithFile("save.bin"))
             {
-                SelectNode(main, "Data entry[0], Offset: 0x000C, Length: 4");
+                SelectNode(main, "Data entry[0], Offset: 0x0000, Length: 4");
                 ClickAndAnswer(Get<ToolStripButton>(main, "tsbDelete").PerformClick);
                 string target = Path.Combine(Path.GetTempPath(), "lantato-tests", "saved.bin");
                 File.Delete(target);
@@ -124,12 +126,13 @@ namespace LantaTo.Tests
                 Assert.Contains(refused, line => line.Contains("not support chip type: rtl8723a-a_cut"));
                 Assert.Equal("", Utils.InfoSaveManager.getChipSettingNumber());
 
-                ToolStripMenuItem group8761A = chipType.DropDownItems.Cast<ToolStripMenuItem>().First(item => item.Text == "8761A");
-                ClickAndAnswer(group8761A.DropDownItems[3].PerformClick);
-                Assert.Equal("8761", Utils.InfoSaveManager.getChipSettingNumber());
-                Assert.True(((ToolStripMenuItem)group8761A.DropDownItems[3]).Checked);
-                Assert.Equal("Chip Id: rtl8761a_d_cut", Get<ToolStripStatusLabel>(main, "tsslChipId").Text);
-                Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "Efuse: bd_address"));
+                // rtl8822b_c_cut keeps its BD address at 0x0044, so 0x003C is parsed again as a gap.
+                ToolStripMenuItem group8822B = chipType.DropDownItems.Cast<ToolStripMenuItem>().First(item => item.Text == "8822B");
+                ClickAndAnswer(group8822B.DropDownItems[2].PerformClick);
+                Assert.Equal("8822", Utils.InfoSaveManager.getChipSettingNumber());
+                Assert.True(((ToolStripMenuItem)group8822B.DropDownItems[2]).Checked);
+                Assert.Equal("Chip Id: rtl8822b_c_cut", Get<ToolStripStatusLabel>(main, "tsslChipId").Text);
+                Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "Efuse: reserved_0x0028"));
                 Utils.InfoSaveManager.deleteChipSetting();
             }
         }

@@ -59,9 +59,9 @@ namespace LantaTo.Tests
                 TreeView tree = Get<TreeView>(main, "trvConfigFile");
                 Assert.EndsWith("open.bin)", main.Text);
                 Assert.NotNull(FindNode(tree.Nodes, "Data entry[0], Offset: 0x000C, Length: 4"));
-                Assert.NotNull(FindNode(tree.Nodes, "Efuse: baudrate"));
+                Assert.NotNull(FindNode(tree.Nodes, "Baudrate"));
                 TreeNode entry = FindNode(tree.Nodes, "Data entry[1], Offset: 0x003C, Length: 6");
-                Assert.Equal(new[] { "Offset: 0x003C", "Length: 6", "Efuse: bd_address" }, entry.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.Equal(new[] { "Offset: 0x003C", "Length: 6", "BD Address" }, entry.Nodes.Cast<TreeNode>().Select(node => node.Text));
                 RichTextBox radix = Get<RichTextBox>(Get<BinaryRadixCharacterComboPane>(main, "brccpConfigFileDisplayPanel"), "rtbRadix");
                 Assert.StartsWith("55 AB 23 87 10 00 0C 00 04 02 80 92 04 3C 00 06 87 99", radix.Text);
             }
@@ -88,7 +88,7 @@ namespace LantaTo.Tests
                 string path = WriteTempFile("config_8761A.bin", ConfigFile(0x003C, ADDRESS));
                 List<string> texts = AnswerModal(form => form is SmartChipTypeSettingDialog, null, () => Call(main, "OpenConfigFile", path), DialogResult.Cancel);
                 Assert.Contains(texts, text => text.Contains("8761A"));
-                Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "Efuse: bd_address"));
+                Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "BD Address"));
             }
         }
 
@@ -98,7 +98,7 @@ namespace LantaTo.Tests
             using (Main main = OpenMainWithFile("select.bin"))
             {
                 TreeView tree = Get<TreeView>(main, "trvConfigFile");
-                TreeNode address = FindNode(tree.Nodes, "Efuse: bd_address");
+                TreeNode address = FindNode(tree.Nodes, "BD Address");
                 tree.SelectedNode = address;
                 Application.DoEvents();
 
@@ -114,7 +114,7 @@ namespace LantaTo.Tests
                 Call(main, "mCallback", new List<BinaryRadixCharacterComboPane.BitSelection> { new BinaryRadixCharacterComboPane.BitSelection(16 * 8, 8) });
                 Assert.Equal(Color.LightGray, address.BackColor);
                 Assert.Equal(Color.LightGray, address.Parent.BackColor);
-                Assert.NotEqual(Color.LightGray, FindNode(tree.Nodes, "Efuse: baudrate").BackColor);
+                Assert.NotEqual(Color.LightGray, FindNode(tree.Nodes, "Baudrate").BackColor);
             }
         }
 
@@ -124,10 +124,10 @@ namespace LantaTo.Tests
             using (Main main = OpenMainWithFile("search.bin"))
             {
                 ToolStripComboBox search = Get<ToolStripComboBox>(main, "tscbSearch");
-                search.Text = "bd_add";
-                Assert.Equal(new object[] { "Efuse: bd_address" }, search.Items.Cast<object>());
+                search.Text = "bd add";
+                Assert.Equal(new object[] { "BD Address", "Variable: BD Address" }, search.Items.Cast<object>());
                 search.SelectedIndex = 0;
-                Assert.Equal("Efuse: bd_address", Get<TreeView>(main, "trvConfigFile").SelectedNode.Text);
+                Assert.Equal("BD Address", Get<TreeView>(main, "trvConfigFile").SelectedNode.Text);
             }
         }
 

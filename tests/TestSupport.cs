@@ -86,25 +86,28 @@ namespace LantaTo.Tests
         }
 
         /// <summary>
-        /// Runs action while the first modal form that match accepts is open, then closes it with
-        /// result unless the action closed it. Returns the texts of the form's controls.
+        /// While open runs, answers each modal form that match accepts, in turn: runs action on it,
+        /// or without an action closes it with result. Returns the texts of the forms' controls.
         /// </summary>
         public static List<string> AnswerModal(Func<Form, bool> match, Action<Form> action, Action open, DialogResult result = DialogResult.OK)
         {
             List<string> texts = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.Modal && match(form))
+                    if (form.Modal && form.Visible && !answered.Contains(form) && match(form))
                     {
-                        timer.Stop();
+                        answered.Add(form);
                         collectTexts(form, texts);
                         if (action != null)
+                        {
                             action(form);
-                        if (form.Visible)
+                        }
+                        else
                         {
                             form.DialogResult = result;
                             form.Close();
@@ -118,6 +121,21 @@ namespace LantaTo.Tests
             timer.Stop();
             timer.Dispose();
             return texts;
+        }
+
+        /// <summary>
+        /// Clicks the button with this text once the current event is handled, so that a modal form
+        /// it opens can be answered too.
+        /// </summary>
+        public static void ClickButton(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is Button && control.Text == text)
+                    control.BeginInvoke((Action)((Button)control).PerformClick);
+                else
+                    ClickButton(control, text);
+            }
         }
 
         private static void collectTexts(Control control, List<string> texts)
