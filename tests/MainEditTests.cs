@@ -162,6 +162,7 @@ namespace LantaTo.Tests
                 Assert.Equal("Special Folder: " + folder, Get<ToolStripStatusLabel>(main, "tsslSpecialFolder").Text);
             }
             Utils.InfoSaveManager.deleteSpecialFolder();
+            Assert.Equal("", Utils.InfoSaveManager.getSpecialFolder());
         }
     }
 }

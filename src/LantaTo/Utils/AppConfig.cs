@@ -31,11 +31,10 @@ namespace LantaTo.Utils
         public static void DeleteValue(String key)
         {
             Configuration config = openConfiguration();
-            // Saving after removing an absent key empties the whole file under Mono.
-            if (config.AppSettings.Settings[key] == null)
-                return;
             config.AppSettings.Settings.Remove(key);
-            config.Save(ConfigurationSaveMode.Modified);
+            // Under Mono only a full save writes a removal; a modified one keeps the key, or
+            // empties the file when the key was absent.
+            config.Save(ConfigurationSaveMode.Full);
         }
     }
 }
