@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 
 using LantaTo.Utils;
@@ -64,19 +63,6 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         }
 
         /// <summary>
-        /// One byte as 1 or 2 hex digits, with or without a leading 0x.
-        /// </summary>
-        private static bool parseHexByte(string text, out byte value)
-        {
-            string s = text.Trim();
-            if (s.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-            {
-                s = s.Substring(2);
-            }
-            return byte.TryParse(s, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out value);
-        }
-
-        /// <summary>
         /// Returns an error message, or null when every field is valid. The mask must hold the
         /// tvAddrLength bits right-aligned in whole bytes, which is what the constructor expects.
         /// </summary>
@@ -84,24 +70,24 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         {
             result = null;
             byte keyIndexOffset, keyIndexLength, tvAddrOffset, tvAddrLength, tvAddrStartOffset;
-            if (!parseHexByte(tbKeyIndexOffset.Text, out keyIndexOffset))
+            if (!StringTransform.String16ToOneByte(tbKeyIndexOffset.Text, out keyIndexOffset))
             {
                 return "Key index offset error, input one hex byte, e.g. 28!";
             }
-            if (!parseHexByte(tbKeyIndexLength.Text, out keyIndexLength))
+            if (!StringTransform.String16ToOneByte(tbKeyIndexLength.Text, out keyIndexLength))
             {
                 return "Key index length error, input one hex byte, e.g. 08!";
             }
-            if (!parseHexByte(tbTvAddrOffset.Text, out tvAddrOffset))
+            if (!StringTransform.String16ToOneByte(tbTvAddrOffset.Text, out tvAddrOffset))
             {
                 return "TV addr offset error, input one hex byte, e.g. 30!";
             }
-            if (!parseHexByte(tbTvAddrLength.Text, out tvAddrLength)
+            if (!StringTransform.String16ToOneByte(tbTvAddrLength.Text, out tvAddrLength)
                 || tvAddrLength == 0 || tvAddrLength > MAX_TV_ADDR_LENGTH)
             {
                 return "TV addr length error, input a hex value from 01 to " + MAX_TV_ADDR_LENGTH.ToString("X2") + "!";
             }
-            if (!parseHexByte(tbTvAddrStartOffset.Text, out tvAddrStartOffset)
+            if (!StringTransform.String16ToOneByte(tbTvAddrStartOffset.Text, out tvAddrStartOffset)
                 || tvAddrStartOffset > MAX_TV_ADDR_START_OFFSET)
             {
                 return "TV addr start offset error, input a hex value from 00 to " + MAX_TV_ADDR_START_OFFSET.ToString("X2") + "!";

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 
 using LantaTo.Utils;
@@ -46,26 +45,13 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         }
 
         /// <summary>
-        /// One byte as 1 or 2 hex digits, with or without a leading 0x.
-        /// </summary>
-        private static bool parseHexByte(string text, out byte value)
-        {
-            string s = text.Trim();
-            if (s.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-            {
-                s = s.Substring(2);
-            }
-            return byte.TryParse(s, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out value);
-        }
-
-        /// <summary>
         /// Returns an error message, or null when both fields are valid.
         /// </summary>
         private string parseInput(out TVPowerOnSignalPart result)
         {
             result = null;
             byte protocolType;
-            if (!parseHexByte(tbProtocolType.Text, out protocolType))
+            if (!StringTransform.String16ToOneByte(tbProtocolType.Text, out protocolType))
             {
                 return "Protocol type error, input one hex byte, e.g. 20!";
             }

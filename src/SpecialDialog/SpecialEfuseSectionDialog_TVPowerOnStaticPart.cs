@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 
 using LantaTo.Utils;
@@ -45,19 +44,6 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         }
 
         /// <summary>
-        /// One byte as 1 or 2 hex digits, with or without a leading 0x.
-        /// </summary>
-        private static bool parseHexByte(string text, out byte value)
-        {
-            string s = text.Trim();
-            if (s.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-            {
-                s = s.Substring(2);
-            }
-            return byte.TryParse(s, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out value);
-        }
-
-        /// <summary>
         /// Returns an error message, or null when every field is valid. The data length byte is
         /// the number of content bytes (which equals the number of mask bytes).
         /// </summary>
@@ -65,11 +51,11 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         {
             result = null;
             byte pduType, adType;
-            if (!parseHexByte(tbPduType.Text, out pduType))
+            if (!StringTransform.String16ToOneByte(tbPduType.Text, out pduType))
             {
                 return "PDU type error, input one hex byte, e.g. 00!";
             }
-            if (!parseHexByte(tbAdType.Text, out adType))
+            if (!StringTransform.String16ToOneByte(tbAdType.Text, out adType))
             {
                 return "AD type error, input one hex byte, e.g. FF!";
             }

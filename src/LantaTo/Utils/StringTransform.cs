@@ -74,6 +74,18 @@ namespace LantaTo.Utils
         }
 
         /// <summary>
+        /// One byte as 1 or 2 hex digits, with or without a leading "0x": "5", "05" and "0x05"
+        /// all give 0x05.
+        /// </summary>
+        public static bool String16ToOneByte(string str, out byte value)
+        {
+            str = str.Trim();
+            if (str.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                str = str.Substring(2);
+            return byte.TryParse(str, System.Globalization.NumberStyles.AllowHexSpecifier, System.Globalization.CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>
         ///1字节数据byte[] 数组转换为Ascii 字符 :1Byte 直接显示为1字符
         /// </summary>
         /// <param name="dz">需要转换为Ascii 字符的数组</param>
