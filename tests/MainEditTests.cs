@@ -71,6 +71,8 @@ namespace LantaTo.Tests
                 Get<Button>(section, "btnDataSectionSave").PerformClick();
                 Assert.Equal(new byte[] { 0x0A, 0x0B, 0x0C, 0x0D }, Get<byte[]>(main, "mCurrentConfigFileData").Skip(9).Take(4));
                 Assert.True(Get<bool>(main, "isDataUpdate"));
+                SelectNode(main, "Data entry[0], Offset: 0x0000, Length: 4");
+                Assert.Equal("0A 0B 0C 0D ", Get<RichTextWithRowNumber>(SelectNode(main, "Efuse: reserved_0x0000"), "rtbDataSectionDisplay").Text);
             }
         }
 
@@ -153,6 +155,8 @@ namespace LantaTo.Tests
             }
             GlobalGenerateEfuseStructObject.initial();
             Assert.True(GlobalGenerateEfuseStructObject.getInstance().setSpecialFolder(folder));
+            // A folder without the two files is refused and the layout in use stays.
+            Assert.False(GlobalGenerateEfuseStructObject.getInstance().setSpecialFolder(Directory.CreateDirectory(Path.Combine(folder, "empty")).FullName));
             Assert.Equal("bd_address", GlobalGenerateEfuseStructObject.getInstance().getMatchedStructObject(0x3C).VarName);
 
             Utils.InfoSaveManager.deleteChipSetting();

@@ -99,6 +99,7 @@ namespace LantaTo.Tests
         {
             using (Main main = OpenMainWithFile("addspecial.bin", 0x00DF, new byte[] { 0x01 }))
             {
+                string listed = null;
                 AnswerModal(form => true, form =>
                 {
                     if (form is AddDataEntryDialogWithModeSelect)
@@ -106,11 +107,13 @@ namespace LantaTo.Tests
                         Get<RadioButton>(form, "rbSpecial").Checked = true;
                         ComboBox sections = Get<ComboBox>(form, "cbSpecialSection");
                         sections.SelectedItem = sections.Items.Cast<SpecialEfuseSection>().First(section => section.getListDisplayString() == "BD Address");
+                        listed = sections.GetItemText(sections.SelectedItem);
                     }
                     ClickButton(form, "OK");
                 }, Get<ToolStripButton>(main, "tsbAdd").PerformClick);
                 Assert.Equal(new byte[] { 0x3C, 0x00, 6, 0x87, 0x99, 0x23, 0x4C, 0xE0, 0x00 }, Get<byte[]>(main, "mCurrentConfigFileData").Skip(10));
                 Assert.Equal("BD Address", Get<TreeView>(main, "trvConfigFile").SelectedNode.Text);
+                Assert.Equal("0x003C BD Address", listed);
             }
         }
 

@@ -113,6 +113,7 @@ namespace LantaTo
             // 
             this.cbSpecialSection.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbSpecialSection.Enabled = false;
+            this.cbSpecialSection.FormattingEnabled = true;
             this.cbSpecialSection.Location = new Point(35, 72);
             this.cbSpecialSection.Name = "cbSpecialSection";
             this.cbSpecialSection.Size = new Size(330, 20);

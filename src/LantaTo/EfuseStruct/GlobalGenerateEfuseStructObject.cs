@@ -165,7 +165,7 @@ namespace LantaTo.EfuseStruct
                     return;
                 }
                 // Both paths are strings here because setSpecialFolder has already checked that
-                // the folder exists.
+                // both files exist.
                 parseMakefile(str_mk);
                 if (mSubMakefileList == null || (getMakefileObjectFromName(MAKEFILE_DEFINE_SETTING_STRING) == null))
                 {
@@ -205,14 +205,14 @@ namespace LantaTo.EfuseStruct
         }
 
         /// <summary>
-        /// This accepts the folder only when it exists. The chip selection is then cleared so
-        /// initialEfuseStruct takes the folder branch. The files inside the folder are not checked
-        /// here. A folder without them makes the later StreamReader throw.
+        /// This accepts the folder only when otp.h and Makefile.include.gen are found in it, directly
+        /// or under the fixed subpaths. The chip selection is then cleared so initialEfuseStruct
+        /// takes the folder branch.
         /// </summary>
         public bool setSpecialFolder(string path)
         {
             mSpecialFolder = path;
-            if (getSpecialOtpFolder() == null || getSpecialMakefileFolder() == null)
+            if (!File.Exists(getSpecialOtpPath()) || !File.Exists(getSpecialMakefilePath()))
             {
                 mSpecialFolder = null;
                 return false;
@@ -229,8 +229,8 @@ namespace LantaTo.EfuseStruct
 
         /// <summary>
         /// The file is looked for directly in the folder first. Otherwise a fixed subpath is
-        /// returned, which sits under "firmware" when that directory exists. That returned path is
-        /// not checked.
+        /// returned, which sits under "firmware" when that directory exists. setSpecialFolder checks
+        /// that the file is there.
         /// </summary>
         public string getSpecialMakefileFolder()
         {

@@ -159,8 +159,9 @@ namespace LantaTo.Utils
             }
             else
             {
-                // Data is handed on only after it passes both the parse check and the length
-                // check.
+                // Data is kept and handed on only after it passes both the parse check and the
+                // length check, so the panel shows the saved bytes when selected again.
+                updateEfuseSectionByData(data_buff);
                 notifyDataChanged(data_buff);
             }
         }
