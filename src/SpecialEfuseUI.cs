@@ -70,7 +70,8 @@ namespace LantaTo.SpecialEfuseStruction
 
         public GridItem findMatchGridItem(PropertyGrid propertyGrid, string text)
         {
-            // The grid's root item is reached by walking up from the current selection.
+            // The grid's root item is reached by walking up from the current selection; with no
+            // selection there is nothing to search.
             GridItem parent = propertyGrid.SelectedGridItem;
             if (parent != null)
             {
@@ -79,7 +80,7 @@ namespace LantaTo.SpecialEfuseStruction
                     parent = parent.Parent;
                 }
             }
-            return findMatchGridItem(parent, text);
+            return parent == null ? null : findMatchGridItem(parent, text);
         }
         /// <summary>
         /// Depth-first: category rows are searched into, and the first Property row with a matching
@@ -150,7 +151,7 @@ namespace LantaTo.SpecialEfuseStruction
             this.btnSave.TabIndex = 0;
             this.btnSave.Text = "Save";
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(mSaveCallback);
+            this.btnSave.Click += mSaveCallback;
             // 
             // panelProperty
             // 

@@ -76,6 +76,24 @@ namespace LantaTo.Tests
         }
 
         [Fact]
+        public void SpecialEntry_8822bPcmCodecReadsAndWritesItsFieldsIn0x00fb()
+        {
+            Utils.InfoSaveManager.deleteSpecialFolder();
+            Utils.InfoSaveManager.saveChipSetting("8822", 1, 2);
+            using (Main main = new Main())
+            {
+                main.Show();
+                Call(main, "OpenConfigFile", WriteTempFile("pcm.bin", ConfigFile(0x00F4, new byte[] { 0x00, 0x01, 0xA0, 0x00, 0x00, 0x08, 0x80, 0x10 })));
+                Dictionary<string, object> pcm = Values(SelectSection(main, "PCM External CODEC"));
+                Assert.Equal("2: second bclk edge after fs", pcm["Slot position after fs"]);
+                Assert.Equal("1: Enable", pcm["I2s mode"]);
+                EditInGrid(main, "PCM External CODEC", "16K fs", "1: 8K fs");
+                Assert.Equal(0x90, Get<byte[]>(main, "mCurrentConfigFileData").Last());
+            }
+            Utils.InfoSaveManager.deleteChipSetting();
+        }
+
+        [Fact]
         public void Add_NormalEntryIsAppended()
         {
             using (Main main = OpenMainWithFile("add.bin", 0x00DF, new byte[] { 0x01 }))
@@ -145,6 +163,11 @@ namespace LantaTo.Tests
                 Assert.NotSame(part, edited);
                 Assert.Equal(section.DefaultByteValue, (byte[])edited.GetType().GetProperty("DataArray").GetValue(edited));
             }
+
+            // A start offset of 11 stores the mask from its second byte on.
+            TVPowerOnDynamicPart dynamic = new TVPowerOnDynamicPart(0x28, 0x08, 0x30, 10, false, 11, new byte[] { 0xAB, 0x02 });
+            Assert.Equal(new byte[] { 0x28, 0x08, 0x30, 0x0A, 0x0B, 0x58, 0x15 }, dynamic.DataArray);
+            Assert.Equal(new byte[] { 0xAB, 0x02 }, TVPowerOnDynamicPart.initialWithDataArray(dynamic.DataArray).TvAddrMask);
         }
 
         [Fact]
@@ -175,6 +198,25 @@ namespace LantaTo.Tests
             Assert.Null(kept);
             Assert.True(stayedOpen);
             Assert.NotNull(message);
+        }
+
+        [Fact]
+        public void GridPanel_WithoutSaveCallbackOrSelectedItem()
+        {
+            SpecialEfuseUI ui = new SpecialEfuseUI();
+            Panel panel = ui.getHomePanel(null, null, delegate { });
+            Assert.Single(panel.Controls);
+            ui.initialItemSelection(new Property { DisplayName = "Baudrate" });
+            Assert.Null(Get<PropertyGrid>(ui, "propertyGrid1").SelectedGridItem);
+        }
+
+        [Fact]
+        public void AdvertisingParser_TakesZeroLengthPadding()
+        {
+            // ADV_IND, 10 payload bytes: the address, a flags structure, then one padding byte.
+            BLEAdvParserTool adv = BLEAdvParserTool.parseData(new byte[] { 0x00, 0x0A, 1, 2, 3, 4, 5, 6, 0x02, 0x01, 0x06, 0x00 });
+            Assert.Equal(new byte[] { 2, 0 }, adv.AdDataArray.Select(ad => ad.Len));
+            Assert.Equal(new byte[] { 0x06 }, adv.AdDataArray[0].Payload);
         }
     }
 }

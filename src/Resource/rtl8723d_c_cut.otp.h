@@ -27,8 +27,8 @@ typedef struct otp_struct
     UINT8 fw_log; /* 0x00ed: Fw log */
     UINT8 reserved_0x00ee[5]; /* reserved */
     UINT8 pcm_convert; /* 0x00f3: PCM Convert */
-    UINT8 pcm_external_codec[7]; /* 0x00f4: PCM External CODEC */
-    UINT8 reserved_0x00fb[181]; /* reserved */
+    UINT8 pcm_external_codec[8]; /* 0x00f4: PCM External CODEC */
+    UINT8 reserved_0x00fc[180]; /* reserved */
     UINT8 ir_code[11]; /* 0x01b0: IR Code */
     UINT8 tv_ir_control; /* 0x01bb: TV & IR Control */
     UINT16 uid_of_remote_controller; /* 0x01bc: UID of remote controller */

@@ -27,8 +27,8 @@ typedef struct otp_struct
     UINT8 fw_log; /* 0x00ed: Fw log */
     UINT8 reserved_0x00ee[5]; /* reserved */
     UINT8 pcm_convert; /* 0x00f3: PCM Convert */
-    UINT8 pcm_external_codec[7]; /* 0x00f4: PCM External CODEC */
-    UINT8 reserved_0x00fb[5]; /* reserved */
+    UINT8 pcm_external_codec[8]; /* 0x00f4: PCM External CODEC */
+    UINT8 reserved_0x00fc[4]; /* reserved */
     UINT8 internal_external_clock_control; /* 0x0100: Internal/External Clock Control */
     UINT8 reserved_0x0101[175]; /* reserved */
     UINT8 ir_code[11]; /* 0x01b0: IR Code */

@@ -13,7 +13,7 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
     public class SpecialEfuseSectionDialog_Baudrate : Form
     {
         /// <summary>
-        /// Number of consecutive table entries that make up one setting, as in
+        /// Number of comma-separated entries in a table row that make up one setting, as in
         /// Baudrate_ValueTable.getMatchArrayOfAddress.
         /// </summary>
         private const int GROUP_LENGTH = 6;
@@ -39,16 +39,19 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         }
 
         /// <summary>
-        /// Adds one setting per complete group of six table entries and selects the one whose
-        /// bytes equal those of current.
+        /// Adds one setting per table row of six entries and selects the one whose bytes equal
+        /// those of current.
         /// </summary>
         private void loadSettings(BaudrateSetting current)
         {
             String[] table = Baudrate_ValueTable.ValueTable;
-            for (int i = GROUP_LENGTH - 1; i < table.Length; i += GROUP_LENGTH)
+            for (int i = 0; i < table.Length; i++)
             {
-                String[] group = new String[GROUP_LENGTH];
-                Array.Copy(table, i - (GROUP_LENGTH - 1), group, 0, GROUP_LENGTH);
+                String[] group = table[i].Split(',');
+                if (group.Length != GROUP_LENGTH)
+                {
+                    continue;
+                }
                 BaudrateSetting setting = new BaudrateSetting(group);
                 // A group whose last entry is not hex has no bytes: it could be neither shown
                 // (ToString needs the bytes) nor written, so it is left out.

@@ -19,10 +19,10 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
         private const byte MAX_TV_ADDR_LENGTH = 0x7F;
 
         /// <summary>
-        /// TVPowerOnDynamicPart.initialWithDataArray can only read the mask back when it starts
-        /// inside the first mask byte.
+        /// The start offset takes the whole byte 4; TVPowerOnDynamicPart stores the mask from the
+        /// offset's byte on.
         /// </summary>
-        private const byte MAX_TV_ADDR_START_OFFSET = 0x07;
+        private const byte MAX_TV_ADDR_START_OFFSET = 0xFF;
 
         /// <summary>
         /// Index in cbTvAddrEndianness that stands for TvAddrEndianness == true.

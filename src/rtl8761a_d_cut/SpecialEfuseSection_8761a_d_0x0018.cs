@@ -119,12 +119,12 @@ namespace LantaTo.SpecialEfuseStruction.rtl8761a_d_cut
         }
 
         /// <summary>
-        /// This field spans bits 3 to 5. The duration is 2^x * 10 ms, so the default x = 0 gives 10
+        /// This field spans bits 3 to 5. The duration is 2^x * 10 ms, so the default x = 3 gives 80
         /// ms and the top value x = 7 gives 1280 ms.
         /// </summary>
         class VarH5LongBreakDuration : SpecialEfuseVarDef_Int
         {
-            private int var = 0;
+            private int var = 3;
 
             public VarH5LongBreakDuration()
             {

@@ -6,7 +6,7 @@ using LantaTo.PropertyManager;
 namespace LantaTo.SpecialEfuseStruction.rtl8822b_c_cut
 {
     /// <summary>
-    /// Seven-byte efuse section starting at 0x00f4, so it covers 0x00f4 through 0x00fa. Each nested
+    /// Eight-byte efuse section starting at 0x00f4, so it covers 0x00f4 through 0x00fb. Each nested
     /// field's bit offset counts from the first bit of 0x00f4.
     /// </summary>
     class SpecialEfuseSection_8822b_c_0x00f4 : SpecialEfuseSection
@@ -17,16 +17,16 @@ namespace LantaTo.SpecialEfuseStruction.rtl8822b_c_cut
         byte[] START_OFFSET = new byte[2] { 0, 0xf4 };//{byte Hi offset, byte Lo offset}
         /// <summary>
         /// This must match DEFAULT_VALUE's length and cover the highest bit any field uses. Fields
-        /// that reach past 7 bytes fall outside the section.
+        /// that reach past 8 bytes fall outside the section.
         /// </summary>
-        int    LENGTH = 7;//length of efuse section (bytes)
+        int    LENGTH = 8;//length of efuse section (bytes)
         string DISPLAY_STRING = "PCM External CODEC";
         /// <summary>
-        /// Default bytes for 0x00f4 through 0x00fa in order. For example, byte 0 = 0x00 selects HCI
+        /// Default bytes for 0x00f4 through 0x00fb in order. For example, byte 0 = 0x00 selects HCI
         /// with Linear format, and byte 2 = 0xa0 sets bit 7 (msb first) and bit 5 of the latch
         /// offset.
         /// </summary>
-        byte[] DEFAULT_VALUE = new byte[7] { 0x00, 0x01, 0xa0, 0x00, 0x00, 0x08, 0x80 };
+        byte[] DEFAULT_VALUE = new byte[8] { 0x00, 0x01, 0xa0, 0x00, 0x00, 0x08, 0x80, 0x00 };
 
         public SpecialEfuseSection_8822b_c_0x00f4()
         {

@@ -19,9 +19,9 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
         public static BLEAdData parseData(byte[] data, int startByteCnt)
         {
             BLEAdData result = new BLEAdData();
-            // Rejects input when the header does not fit, or when the Len bytes after the length
-            // byte run past the end of the array.
-            if (data.Length < (startByteCnt + LENGTH_HEADER)
+            // Rejects input when the length byte is missing, or when the Len bytes after the length
+            // byte run past the end of the array (a nonzero Len includes the type byte).
+            if (data.Length <= startByteCnt
                 || data.Length < (startByteCnt + data[startByteCnt] + 1))
             {
                 return null;
@@ -29,9 +29,14 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
 
 
             result.Len = data[startByteCnt];
+            // A zero Len (padding) is the length byte alone, with no type byte and no payload.
+            if (result.Len == 0)
+            {
+                result.Payload = new byte[0];
+                result.StartByteCnt = startByteCnt;
+                return result;
+            }
             result.Flag = data[startByteCnt + 1];
-            // If Len is 0, Len - 1 is -1 and the allocation throws, so a zero length byte is not
-            // handled here.
             result.Payload = new byte[result.Len - 1];
             Array.Copy(data, startByteCnt + 2, result.Payload, 0, result.Len - 1);
             result.StartByteCnt = startByteCnt;

@@ -3,7 +3,7 @@ using System;
 namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
 {
     /// <summary>
-    /// Holds the table and looks up one group of six consecutive entries in it.
+    /// Holds the table and looks up one row of six comma-separated entries in it.
     /// </summary>
     public static class Baudrate_ValueTable
     {
@@ -31,20 +31,14 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
         public static String[] getMatchArrayOfAddress(String addr)
         {
             int matchLength = 6;
-            // Only the last entry of each group of six is compared: with 16 entries, i takes 5 and
-            // 11, so entries 12 to 15 are never reached.
-            for (int i = matchLength - 1; i < ValueTable.Length; i = i + matchLength)
+            // Each row holds matchLength comma-separated entries; only the last one is compared.
+            for (int i = 0; i < ValueTable.Length; i++)
             {
+                String[] ss = ValueTable[i].Split(',');
                 // The whole entry string must match exactly, case-sensitive, and a null addr never
                 // matches.
-                if (ValueTable[i].Equals(addr))
+                if (ss[matchLength - 1].Equals(addr))
                 {
-                    String[] ss = new String[matchLength];
-                    for (int j = 0; j < matchLength; j++)
-                    {
-                        // For i = 11 this copies entries 6 to 11, in table order.
-                        ss[j] = ValueTable[i - (matchLength - 1) + j];
-                    }
                     return ss;
                 }
             }

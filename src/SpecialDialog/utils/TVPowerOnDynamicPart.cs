@@ -68,9 +68,9 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
 
             byte[] binaryTvAddrMask = new byte[tvAddrMaskByteLength];
             Array.Copy(data, 5, binaryTvAddrMask, 0, tvAddrMaskByteLength);
-            // Pulls out the tvAddrLength mask bits that begin at bit tvAddrStartOffset within the
-            // stored bytes.
-            part.TvAddrMask = BinaryReplaceUtil.L_BinarySubDataArray(binaryTvAddrMask, tvAddrStartOffset, tvAddrLength);
+            // Pulls out the tvAddrLength mask bits; the stored bytes begin at the start offset's
+            // byte, so the bits begin at tvAddrStartOffset % 8 within them.
+            part.TvAddrMask = BinaryReplaceUtil.L_BinarySubDataArray(binaryTvAddrMask, tvAddrStartOffset % 8, tvAddrLength);
 
             part.DataArray = new byte[data.Length];
             Array.Copy(data, part.DataArray, data.Length);
@@ -147,8 +147,7 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog.utils
 
 
             // With left padding, mask and trailing zeros together, the bit string is
-            // tvAddrMaskByteCnt * 8 bits long when start is below 8, so it fits the space after
-            // byte 4.
+            // tvAddrMaskByteCnt * 8 bits long, so it fits the space after byte 4.
             byte[] subArray = StringTransform.L_BinaryStringToByteArray(sbTvAddrMask.ToString());
             Array.Copy(subArray, 0, this.DataArray, 5, subArray.Length);
 
