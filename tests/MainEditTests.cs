@@ -41,11 +41,18 @@ namespace LantaTo.Tests
                 object entry = SelectNode(main, "Data entry[1], Offset: 0x003C, Length: 6");
                 RichTextWithRowNumber text = Get<RichTextWithRowNumber>(entry, "rtbDataSectionDisplay");
                 Assert.Equal("87 99 23 4C E0 00 ", text.Text);
+                // A click on the radio that is already checked leaves the text as it is.
+                Assert.Empty(ClickAndAnswer(Get<RadioButton>(entry, "rbDataSectionBigEndian").PerformClick));
+                Assert.Empty(ClickAndAnswer(Get<RadioButton>(entry, "rbDataSectionHex").PerformClick));
+                Assert.Equal("87 99 23 4C E0 00 ", text.Text);
                 Get<RadioButton>(entry, "rbDataSectionLittleEndian").PerformClick();
                 Assert.Equal("00 E0 4C 23 99 87 ", text.Text);
                 Get<RadioButton>(entry, "rbDataSectionBinary").PerformClick();
                 Assert.Equal("00000000 11100000 01001100 00100011 10011001 10000111 ", text.Text);
 
+                // The length byte holds at most 255.
+                text.Text = string.Concat(Enumerable.Repeat("00000001 ", 256));
+                Assert.Contains(ClickAndAnswer(Get<Button>(entry, "btnDataSectionSave").PerformClick), line => line.Contains("length error"));
                 text.Text = "00110011 00100010 00010001";
                 Get<Button>(entry, "btnDataSectionSave").PerformClick();
                 Assert.NotNull(FindNode(Get<TreeView>(main, "trvConfigFile").Nodes, "Data entry[1], Offset: 0x003C, Length: 3"));
@@ -62,6 +69,9 @@ namespace LantaTo.Tests
                 object section = SelectNode(main, "Efuse: reserved_0x0000");
                 RichTextWithRowNumber text = Get<RichTextWithRowNumber>(section, "rtbDataSectionDisplay");
                 Assert.Equal("01 02 03 04 ", text.Text);
+                Assert.Empty(ClickAndAnswer(Get<RadioButton>(section, "rbDataSectionBigEndian").PerformClick));
+                Assert.Empty(ClickAndAnswer(Get<RadioButton>(section, "rbDataSectionHex").PerformClick));
+                Assert.Equal("01 02 03 04 ", text.Text);
                 text.Text = "01 02 03 04 05 06 07 08 09 0A 0B 0C 0D";
                 List<string> message = ClickAndAnswer(() => Get<Button>(section, "btnDataSectionSave").PerformClick());
                 Assert.Contains(message, line => line.Contains("total length of current Efuse Entry is: 12"));
@@ -73,6 +83,13 @@ namespace LantaTo.Tests
                 Assert.True(Get<bool>(main, "isDataUpdate"));
                 SelectNode(main, "Data entry[0], Offset: 0x0000, Length: 4");
                 Assert.Equal("0A 0B 0C 0D ", Get<RichTextWithRowNumber>(SelectNode(main, "Efuse: reserved_0x0000"), "rtbDataSectionDisplay").Text);
+
+                // The last section may grow only while its entry keeps to 255 bytes.
+                Call(main, "OpenConfigFile", WriteTempFile("full.bin", ConfigFile(0x0001, new byte[255])));
+                object last = SelectNode(main, "Efuse: reserved_0x00ff");
+                Get<RichTextWithRowNumber>(last, "rtbDataSectionDisplay").Text = "00 00";
+                Assert.Contains(ClickAndAnswer(Get<Button>(last, "btnDataSectionSave").PerformClick), line => line.Contains("at most 255 bytes"));
+                Assert.Equal(255, Get<byte[]>(main, "mCurrentConfigFileData")[8]);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TelnezaControlLibrary;
@@ -64,6 +65,10 @@ namespace LantaTo.Tests
                 Assert.Equal(new[] { "Offset: 0x003C", "Length: 6", "BD Address" }, entry.Nodes.Cast<TreeNode>().Select(node => node.Text));
                 RichTextBox radix = Get<RichTextBox>(Get<BinaryRadixCharacterComboPane>(main, "brccpConfigFileDisplayPanel"), "rtbRadix");
                 Assert.StartsWith("55 AB 23 87 10 00 0C 00 04 02 80 92 04 3C 00 06 87 99", radix.Text);
+                // The file is read through a stream, from its position to its end.
+                MemoryStream stream = new MemoryStream(new byte[] { 1, 2, 3 });
+                stream.Position = 1;
+                Assert.Equal(new byte[] { 2, 3 }, new Utils.Stream2Byte().StreamToBytes(stream));
             }
         }
 
@@ -115,6 +120,15 @@ namespace LantaTo.Tests
                 Assert.Equal(Color.LightGray, address.BackColor);
                 Assert.Equal(Color.LightGray, address.Parent.BackColor);
                 Assert.NotEqual(Color.LightGray, FindNode(tree.Nodes, "Baudrate").BackColor);
+
+                // Bits 1 to 4 of byte 9 touch both of its hex digits.
+                Call(main, "OpenConfigFile", WriteTempFile("nibble.bin", ConfigFile(0x0030, new byte[] { 0x40, 0x50 })));
+                tree.SelectedNode = FindNode(tree.Nodes, "Variable: BT_WAKE_HOST pin control");
+                Application.DoEvents();
+                radix.Select(27, 1);
+                Assert.Equal(Color.Red, radix.SelectionColor);
+                radix.Select(28, 1);
+                Assert.Equal(Color.Red, radix.SelectionColor);
             }
         }
 

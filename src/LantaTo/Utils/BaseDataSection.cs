@@ -55,6 +55,10 @@ namespace LantaTo.Utils
         private System.Windows.Forms.RadioButton rbDataSectionBigEndian;
         private System.Windows.Forms.RadioButton rbDataSectionLittleEndian;
         private System.Windows.Forms.GroupBox gbDataSetting;
+        // The format and byte order the text is in; a click on the radio that is already checked
+        // leaves the text alone.
+        private bool mTextHex;
+        private bool mTextBigEndian;
 
         public delegate void NotifyDataSectionDataChangedCallback(int type);
         public delegate void NotifyVariableSelectCallback(int bitDiff, int bitLength, object tag);
@@ -102,13 +106,13 @@ namespace LantaTo.Utils
             Array.Copy(data, startOffset, mHeaderOffset, 0, mHeaderOffset.Length);
             Array.Copy(data, LENGTH_HEADER_OFFSET + startOffset, mHeaderLength, 0, mHeaderLength.Length);
 
-            // A length byte of 0 marks the rest of the file as empty space: the stored length
-            // becomes the remaining byte count, truncated to one byte, and no payload or sections
-            // are parsed.
+            // A length byte of 0 marks the rest of the file as empty space: its length is the
+            // remaining byte count, kept in the bit span as it may pass one byte, and no payload or
+            // sections are parsed.
             if (getDataEntryLength() == 0) {
                 mHeaderLength[0] = (byte)(data.Length - startOffset);
                 isEmptyDataSection = true;
-                setLengthBit(getDataEntryLength() * 8);
+                setLengthBit((data.Length - startOffset) * 8);
                 setListDisplayForeColor(Color.Red);
                 setListDisplayString("Empty entry, length: " + getDataEntryLength());
                 return SUCCESS;
@@ -232,7 +236,7 @@ namespace LantaTo.Utils
 
         public int getDataEntryLength()
         {
-            return mHeaderLength[0];
+            return isEmptyDataSection ? getLengthBit() / 8 : mHeaderLength[0];
         }
 
         public byte[] getLength()
@@ -295,12 +299,14 @@ namespace LantaTo.Utils
 
         private void hexOrBinary_CheckedChanged(object sender, EventArgs e)
         {
-            updateCurrentTextHexOrBinarySetting();
+            if (rbDataSectionHex.Checked != mTextHex)
+                updateCurrentTextHexOrBinarySetting();
         }
 
         private void bigOrLittle_CheckedChanged(object sender, EventArgs e)
         {
-            updateCurrentTextBigOrLittleSetting();
+            if (rbDataSectionBigEndian.Checked != mTextBigEndian)
+                updateCurrentTextBigOrLittleSetting();
         }
 
         /// <summary>
@@ -331,7 +337,7 @@ namespace LantaTo.Utils
                     dataRet = StringTransform.L_String16ToByte(tmp);
             }
 
-            if (dataRet == null)
+            if (dataRet == null || dataRet.Length > MAX_DATA_ENTRY_LENGTH)
             {
                 MessageBox.Show("Save Data Section failed, data format or length error!");
                 return;
@@ -501,7 +507,7 @@ namespace LantaTo.Utils
         }
 
         /// <summary>
-        /// Runs after the format radio is clicked, so the checked state is already the new one: Hex
+        /// Runs after a click changes the format radio, so the checked state is the new one: Hex
         /// checked means the text is still binary and is converted to hex, and the reverse for
         /// Binary.
         /// </summary>
@@ -554,7 +560,7 @@ namespace LantaTo.Utils
         }
 
         /// <summary>
-        /// Runs after the byte order radio is clicked: Big checked means the text is still in
+        /// Runs after a click changes the byte order radio: Big checked means the text is still in
         /// little-endian form and is reread that way, then written big-endian, and the reverse for
         /// Little.
         /// </summary>
@@ -617,6 +623,8 @@ namespace LantaTo.Utils
             int type = rbDataSectionHex.Checked ? 1 : 2;
             int mode = rbDataSectionBigEndian.Checked ? 1 : 2;
             rtbDataSectionDisplay.setEndianModeAndDisplayType(mode, type);
+            mTextHex = rbDataSectionHex.Checked;
+            mTextBigEndian = rbDataSectionBigEndian.Checked;
         }
 
         /// <summary>
@@ -629,6 +637,7 @@ namespace LantaTo.Utils
 
             rbDataSectionBigEndian.Checked = true;
             rbDataSectionHex.Checked = true;
+            updateRtbBoxSetting();
             gbDataSetting.Text = getListDisplayString();
             rtbDataSectionDisplay.Text = StringTransform.B_ByteToString16(mData);
         }
@@ -649,6 +658,10 @@ namespace LantaTo.Utils
                 return false;
 
             if (isLast) {
+                if (cpLength + data.Length > MAX_DATA_ENTRY_LENGTH) {
+                    MessageBox.Show("Save Efuse Section failed, a data entry holds at most " + MAX_DATA_ENTRY_LENGTH + " bytes!");
+                    return false;
+                }
                 int extLength = cpLength + data.Length - getDataEntryLength();
                 byte[] dataTmp = new byte[extLength + getDataEntryLength()];
                 if (cpLength != 0)

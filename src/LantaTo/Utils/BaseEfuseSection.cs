@@ -100,7 +100,10 @@ namespace LantaTo.Utils
          */
         public void notifyDataChanged(byte[] data)
         {
-            mCallback(data, mEfuseEntryCount);
+            if (mCallback != null)
+            {
+                mCallback(data, mEfuseEntryCount);
+            }
         }
 
     }

@@ -40,6 +40,10 @@ namespace LantaTo.Utils
         private Label labelEfuseDefine5;
         private Label labelEfuseDefine4;
         private Panel panelEfuseDefine4;
+        // The format and endian the text is in; a click on the radio that is already checked leaves
+        // the text alone.
+        private bool mTextHex;
+        private bool mTextBigEndian;
 
         public NormalEfuseSection(StructObject st)
         {
@@ -59,12 +63,14 @@ namespace LantaTo.Utils
 
         private void hexOrBinary_CheckedChanged(object sender, EventArgs e)
         {
-            updateCurrentTextHexOrBinarySetting();
+            if (rbDataSectionHex.Checked != mTextHex)
+                updateCurrentTextHexOrBinarySetting();
         }
 
         private void bigOrLittle_CheckedChanged(object sender, EventArgs e)
         {
-            updateCurrentTextBigOrLittleSetting();
+            if (rbDataSectionBigEndian.Checked != mTextBigEndian)
+                updateCurrentTextBigOrLittleSetting();
         }
 
         private void openDefineFile_Click(object sender, EventArgs e)
@@ -633,6 +639,8 @@ namespace LantaTo.Utils
             int disType = rbDataSectionHex.Checked ? 1 : 2;
             int disMode = rbDataSectionBigEndian.Checked ? 1 : 2;
             rtbDataSectionDisplay.setEndianModeAndDisplayType(disMode, disType);
+            mTextHex = rbDataSectionHex.Checked;
+            mTextBigEndian = rbDataSectionBigEndian.Checked;
         }
 
         /// <summary>
@@ -647,6 +655,7 @@ namespace LantaTo.Utils
             // wrong format.
             rbDataSectionBigEndian.Checked = true;
             rbDataSectionHex.Checked = true;
+            updateRtbBoxSetting();
             gbDataSetting.Text = getListDisplayString();
 
             // Any count other than 1, including 0, is shown with array brackets, such as "uint8

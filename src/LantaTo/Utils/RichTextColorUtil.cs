@@ -123,8 +123,8 @@ namespace LantaTo.Utils
         }
 
         /// <summary>
-        /// Hex view version. Partial head and tail bytes are rounded up to whole hex digits with
-        /// (bits + 3) / 4, so colouring is per nibble, not per bit.
+        /// Hex view version. Partial head and tail bytes are widened to every hex digit they touch,
+        /// so colouring is per nibble, not per bit.
         /// </summary>
         public static void setBitStartAndLengthOfRadix(int bitStart, int bitLen, int type, Color color, RichTextBox rtbRadix)
         {
@@ -147,7 +147,7 @@ namespace LantaTo.Utils
                 // Adds one separator for every two hex digits before this position.
                 startPos = startPos + startPos / 2;                 //转换为实际窗口显示的数据坐标位置
 
-                int selectLen = (startRemainderBit - endRemomandBit + 3) / 4; //选择的字体颜色的长度
+                int selectLen = (startRemainderBit - 1) / 4 - endRemomandBit / 4 + 1; //选择的字体颜色的长度
 
                 rtbRadix.Select(startPos, selectLen);
                 if (type == TYPE_COLOR_BACK)

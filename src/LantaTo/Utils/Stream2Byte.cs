@@ -6,16 +6,14 @@ namespace LantaTo.Utils
     class Stream2Byte
     {
         /// <summary>
-        /// Reads Length bytes from the current position, then rewinds so the same stream can be
-        /// read again.
+        /// Reads the bytes from the current position to the end, then rewinds so the same stream
+        /// can be read again.
         /// </summary>
         public Byte[] StreamToBytes(Stream stream)
 
         {
 
-            Byte[] bytes = new Byte[stream.Length];
-
-            stream.Read(bytes, 0, bytes.Length);
+            Byte[] bytes = new BinaryReader(stream).ReadBytes((int)stream.Length);
 
             stream.Seek(0, SeekOrigin.Begin);
 
@@ -33,9 +31,7 @@ namespace LantaTo.Utils
 
         {
 
-            byte[] bytes = new byte[stream.Length];
-
-            stream.Read(bytes, 0, bytes.Length);
+            byte[] bytes = new BinaryReader(stream).ReadBytes((int)stream.Length);
 
             stream.Seek(0, SeekOrigin.Begin);
 
