@@ -131,6 +131,28 @@ namespace LantaTo.Tests
                 List<string> question = ClickAndAnswer(Get<ToolStripMenuItem>(main, "tsmiExit").PerformClick, DialogResult.Cancel);
                 Assert.Contains(question, line => line.Contains("Data had changed, Save and exit?"));
                 Assert.True(main.Visible);
+
+                // A save into a missing folder fails with its message and the changes stay unsaved:
+                // closing asks again, and Yes with the save dialog cancelled keeps the window open.
+                string missing = Path.Combine(Path.GetTempPath(), "lantato-tests", "missing", "saved.bin");
+                List<string> failure = AnswerModal(form => !(form is Main), form =>
+                {
+                    if (form.Text == "Save As")
+                    {
+                        form.Controls.Cast<Control>().First(control => control.GetType() == typeof(ComboBox) && control.Text == "saved.bin").Text = missing;
+                        form.Controls.Cast<Control>().OfType<Button>().First(button => button.Text == "Save").PerformClick();
+                    }
+                    else
+                        form.Close();
+                }, Get<ToolStripButton>(main, "tsbSave").PerformClick);
+                Assert.Contains(failure, line => line.Contains(missing));
+                question = AnswerModal(form => !(form is Main), form =>
+                {
+                    form.DialogResult = form.Text == "Save As" ? DialogResult.Cancel : DialogResult.Yes;
+                    form.Close();
+                }, Get<ToolStripMenuItem>(main, "tsmiExit").PerformClick);
+                Assert.Contains(question, line => line.Contains("Data had changed, Save and exit?"));
+                Assert.True(main.Visible);
             }
         }
 

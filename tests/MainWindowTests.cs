@@ -82,6 +82,12 @@ namespace LantaTo.Tests
                 List<string> texts = AnswerModal(form => !(form is Main), null, () => Call(main, "OpenConfigFile", path));
                 Assert.Contains(texts, text => text.Contains("error code：2050") && text.Contains("payload length"));
                 Assert.Equal(0, Get<TreeView>(main, "trvConfigFile").Nodes.Count);
+
+                // After a good file, the bad one leaves the good file open: title, tree and struct.
+                Call(main, "OpenConfigFile", WriteTempFile("good.bin", ConfigFile(0x003C, ADDRESS)));
+                AnswerModal(form => !(form is Main), null, () => Call(main, "OpenConfigFile", path));
+                Assert.EndsWith("good.bin)", main.Text);
+                Assert.Same(Get<TreeView>(main, "trvConfigFile").Nodes[0].Tag, Get<object>(main, "mBaseConfigFileStruct"));
             }
         }
 

@@ -108,18 +108,21 @@ namespace LantaTo.Tests
                 "\tUINT32 e; /* e starts",
                 "              e ends */",
                 "    UINT16 f;",
+                "#ifdef LAST",
+                "    UINT8 g;",
+                "#endif",
                 "} OTP_STRUCT;"));
             GlobalGenerateEfuseStructObject.initial();
             GlobalGenerateEfuseStructObject layout = GlobalGenerateEfuseStructObject.getInstance();
             Assert.True(layout.setSpecialFolder(dir));
 
-            Assert.Equal(new[] { "a@0+8", "b@8+32", "d@40+8", "e@48+32", "f@80+16" },
+            Assert.Equal(new[] { "a@0+8", "b@8+32", "d@40+8", "e@48+32", "f@80+16", "g@96+8" },
                 layout.SubStructList.Select(field => field.VarName + "@" + field.StartBitOffset + "+" + field.BitLength));
             Assert.Equal(2, layout.SubStructList[1].ArrayCount);
             Assert.Equal("first", layout.SubStructList[0].VarComment.Trim());
             Assert.Contains("e ends", layout.SubStructList[3].VarComment);
             Assert.Equal("b", layout.getMatchedStructObject(4).VarName);
-            Assert.Null(layout.getMatchedStructObject(12));
+            Assert.Null(layout.getMatchedStructObject(13));
             Assert.False(layout.setSpecialFolder(Path.Combine(dir, "missing")));
         }
 

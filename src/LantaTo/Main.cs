@@ -190,14 +190,8 @@ namespace LantaTo
                 return false;
             }
 
-            //保存打开的文件名
-            mConfigFilePath = filePath;
-            
             //判断是否包含特殊芯片型号，若是询问用户是否自动设置芯片型号
             SmartParser(filePath);
-            
-            //更新窗口标题
-            Text = "Bt Config File Analysis (" + mConfigFilePath + ")";
 
             //解析重新初始化
             mSpecialEfuseManager.initialSpecialEfuseList();
@@ -205,7 +199,17 @@ namespace LantaTo
             //切换配置文件后，释放之前赋值的data entry
             mLastSelectNodeText = null;
             
-            ShowData(data);
+            // A file that fails to parse leaves the open file, its path and the title as they were.
+            if (!ShowData(data))
+            {
+                return false;
+            }
+
+            //保存打开的文件名
+            mConfigFilePath = filePath;
+
+            //更新窗口标题
+            Text = "Bt Config File Analysis (" + mConfigFilePath + ")";
             
             return true;
         }
@@ -282,11 +286,13 @@ namespace LantaTo
         /// <returns></returns>
         private int ShowSmartChipSettingDialog(String chipNumber, int firstType, int cutType)
         {
-            SmartChipTypeSettingDialog sctsd = new SmartChipTypeSettingDialog(chipNumber, firstType, cutType);
-            sctsd.ShowDialog(this);
-            if (sctsd.DialogResult == DialogResult.OK)
+            using (SmartChipTypeSettingDialog sctsd = new SmartChipTypeSettingDialog(chipNumber, firstType, cutType))
             {
-                return sctsd.ChipCutType;
+                sctsd.ShowDialog(this);
+                if (sctsd.DialogResult == DialogResult.OK)
+                {
+                    return sctsd.ChipCutType;
+                }
             }
             return -1;
         }
@@ -295,15 +301,15 @@ namespace LantaTo
         /// 解析并显示Ｆｉｌｅ文件
         /// </summary>
         /// <param name="data"></param>
-        private void ShowData(byte[] data)
+        private bool ShowData(byte[] data)
         {
-            // The detail panel is cleared first so a parse failure does not leave a panel bound to
-            // the old struct.
+            // The detail panel is cleared first, before the struct it shows may be replaced.
             initialDetailPanel();
             
-            // The tree and the bit view are rebuilt only on success. On failure the old tree stays
-            // shown, but mBaseConfigFileStruct already points to the failed struct.
-            if (initialConfigFileStructFromData(data))
+            // The tree and the bit view are rebuilt only on success. On failure the old tree,
+            // struct and bytes stay.
+            bool tempSuccess = initialConfigFileStructFromData(data);
+            if (tempSuccess)
             {
                 initialTreeNode();
                 initialDisplayPane(data);
@@ -316,6 +322,7 @@ namespace LantaTo
             {
                 selectTreeViewFromText(trvConfigFile.Nodes, mLastSelectNodeText);
             }
+            return tempSuccess;
         }
 
         /// <summary>
@@ -325,10 +332,10 @@ namespace LantaTo
         /// <returns></returns>
         private bool initialConfigFileStructFromData(byte[] data)
         {
-            mBaseConfigFileStruct = new Utils.BaseConfigFileStruct();
+            Utils.BaseConfigFileStruct tempStruct = new Utils.BaseConfigFileStruct();
             // The struct reports edits through the first callback and selection changes through
             // the second, so it must be built before the tree is attached to it.
-            int tempRet = mBaseConfigFileStruct.initial(data, ConfigFileDataChangedCallback, DataSelectionChangedCallback);
+            int tempRet = tempStruct.initial(data, ConfigFileDataChangedCallback, DataSelectionChangedCallback);
             if (Utils.BaseConfigFileStruct.SUCCESS != tempRet)
             {
                 String hintStr = "";
@@ -357,6 +364,7 @@ namespace LantaTo
             }
             else
             {
+                mBaseConfigFileStruct = tempStruct;
                 // Stored as a copy so later edits write into this buffer and not into the caller's
                 // array.
                 mCurrentConfigFileData = new byte[data.Length];
@@ -899,28 +907,35 @@ namespace LantaTo
             sfd.InitialDirectory = tempPathDir;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                // The dirty flag is cleared as soon as a target is chosen, before the write
-                // happens. If the write fails, only a message box is shown and the flag stays
-                // cleared.
-                isDataUpdate = false;
-                mConfigFilePath = sfd.FileName;
-                using (System.IO.FileStream fileStream = new System.IO.FileStream(sfd.FileName, System.IO.FileMode.Create))
+                // A file that cannot be opened or written shows its message. The dirty flag and
+                // the path change only once the bytes are written, so a failed save still asks on
+                // close.
+                try
                 {
-                    System.IO.BinaryWriter binaryWriter = new System.IO.BinaryWriter(fileStream);
-                    try
+                    using (System.IO.FileStream fileStream = new System.IO.FileStream(sfd.FileName, System.IO.FileMode.Create))
                     {
-                        binaryWriter.Write(mCurrentConfigFileData);
-                        binaryWriter.Flush();
+                        System.IO.BinaryWriter binaryWriter = new System.IO.BinaryWriter(fileStream);
+                        try
+                        {
+                            binaryWriter.Write(mCurrentConfigFileData);
+                            binaryWriter.Flush();
+                            isDataUpdate = false;
+                            mConfigFilePath = sfd.FileName;
+                        }
+                        catch (Exception e2)
+                        {
+                            MessageBox.Show(e2.Message.ToString());
+                        }
+                        finally
+                        {
+                            binaryWriter.Close();
+                            fileStream.Close();
+                        }
                     }
-                    catch (Exception e2)
-                    {
-                        MessageBox.Show(e2.Message.ToString());
-                    }
-                    finally
-                    {
-                        binaryWriter.Close();
-                        fileStream.Close();
-                    }
+                }
+                catch (Exception e3)
+                {
+                    MessageBox.Show(e3.Message.ToString());
                 }
             }
         }
@@ -944,6 +959,14 @@ namespace LantaTo
                 {
                     //覆盖默认的close操作
                     tsbSave.PerformClick();
+
+                    // A cancelled or failed save leaves isDataUpdate set: the window stays open
+                    // with the changes.
+                    if (isDataUpdate)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
 
                     // The handler is removed before Application.Exit so the exit does not raise
                     // FormClosing again and show the prompt a second time.

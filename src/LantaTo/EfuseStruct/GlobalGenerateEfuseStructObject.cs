@@ -127,6 +127,7 @@ namespace LantaTo.EfuseStruct
                 if (mSubMakefileList == null || (getMakefileObjectFromName(MAKEFILE_DEFINE_SETTING_STRING) == null))
                 {
                     MessageBox.Show("Parse makefile.include.gen failed!");
+                    sr_otp.Close();
                     return;
                 }
 
@@ -154,6 +155,7 @@ namespace LantaTo.EfuseStruct
                     if (mSubMakefileList == null || (getMakefileObjectFromName(MAKEFILE_DEFINE_SETTING_STRING) == null))
                     {
                         MessageBox.Show("Parse makefile.include.gen failed!");
+                        sr_otp.Close();
                         return;
                     }
                     parseStructObject(sr_otp);
@@ -351,7 +353,7 @@ namespace LantaTo.EfuseStruct
         /// </summary>
         public bool setChipType(string chipNumber, int firtType, int cutType)
         {
-            if (_assembly.GetManifestResourceStream("LantaTo.Resource." + getChipTypeString(chipNumber, firtType, cutType) + "." + OTP_FILE_NAME) == null)
+            if (_assembly.GetManifestResourceInfo("LantaTo.Resource." + getChipTypeString(chipNumber, firtType, cutType) + "." + OTP_FILE_NAME) == null)
             {
                 return false;
             }
@@ -403,8 +405,7 @@ namespace LantaTo.EfuseStruct
                         strLine = strLine.Replace("\t", " ");
                         if (strLine.Contains("OTP_STRUCT;") && strLine.Contains("}"))
                         {
-                            // This returns without closing the reader. Only a file with no closing
-                            // line reaches the Close call at the end.
+                            sr.Close();
                             return;
                         }
                         int i = 0;
@@ -718,15 +719,14 @@ namespace LantaTo.EfuseStruct
 
             // A macro counts as defined only when the SYSTEM_LEVEL_DEF value holds "-D" + name +
             // "-D". The parser drops spaces and joins each "+=" piece straight on, so "-DFOO
-            // -DBAR" becomes "-DFOO-DBAR" and only FOO, which has another "-D" after it, matches.
-            // The last macro in the list has no "-D" after it and never matches. If the parser
-            // ever keeps spaces, this test must change with it.
-            return macros.Contains("-D" + mac + "-D");
+            // -DBAR" becomes "-DFOO-DBAR"; a "-D" is put after the last macro so BAR matches too.
+            // If the parser ever keeps spaces, this test must change with it.
+            return (macros + "-D").Contains("-D" + mac + "-D");
         }
 
         /// <summary>
         /// This reads a whole file and keeps each line up to its first '#'. Lines that end up empty
-        /// are dropped. The reader is never closed.
+        /// are dropped.
         /// </summary>
         public static string RemoveComment(string fileName)
         {
@@ -749,6 +749,7 @@ namespace LantaTo.EfuseStruct
                 strLine = sr.ReadLine();
 
             }
+            sr.Close();
             return ret;
         }
 
@@ -881,29 +882,27 @@ namespace LantaTo.EfuseStruct
                                     subMakefile.VarName = tokens[0];
                                     not_in_list = true;
                                 }
-                                // A bare name with nothing after it has no tokens[1], and reading
-                                // it throws IndexOutOfRangeException. "+=" with nothing after it
-                                // throws the same way on tokens[2].
-                                if (tokens[1].Equals("="))
+                                // A bare name with nothing after it is an unsupported format.
+                                if (tokens.Length > 1 && tokens[1].Equals("="))
                                 {
                                     if (tokens.Length > 2)
                                     {
-                                        // Plain "=" keeps only the first token after the operator
-                                        // and drops the rest of the line. An empty right-hand side
-                                        // gives an empty string, not null.
-                                        subMakefile.VarValue = tokens[2];
+                                        // Plain "=" joins the tokens after the operator without
+                                        // spaces, as "+=" does. An empty right-hand side gives an
+                                        // empty string, not null.
+                                        subMakefile.VarValue = String.Join("", tokens, 2, tokens.Length - 2);
                                     }
                                     else
                                     {
                                         subMakefile.VarValue = "";
                                     }
                                 }
-                                else if (tokens[1].Equals("+="))
+                                else if (tokens.Length > 1 && tokens[1].Equals("+="))
                                 {
-                                    // Each "+=" adds only the first token after the operator and
-                                    // adds no separator, so "X += a b" adds just "a". This gluing
-                                    // is what the test in judgeMacro relies on.
-                                    subMakefile.VarValue += tokens[2];
+                                    // Each "+=" adds the tokens after the operator with no
+                                    // separator, so "X += a b" adds "ab" and "X +=" adds nothing.
+                                    // This gluing is what the test in judgeMacro relies on.
+                                    subMakefile.VarValue += String.Join("", tokens, 2, tokens.Length - 2);
                                 }
                                 else
                                 {

@@ -30,14 +30,17 @@ namespace LantaTo.PropertyManager
             //实例化用户编辑窗口
             Object ob = Activator.CreateInstance(SpecialForm, value);
 
-            Form FrmEdit = (Form)ob;
-            FrmEdit.ShowDialog();
+            using (Form FrmEdit = (Form)ob)
+            {
+                FrmEdit.ShowDialog();
 
-            // On cancel or close the original value goes back, so the property is left unchanged.
-            if (FrmEdit.DialogResult == DialogResult.OK)
-                return SpecialForm.GetMethod("GetValue").Invoke(ob, null);
-            else
-                return value;
+                // On cancel or close the original value goes back, so the property is left
+                // unchanged.
+                if (FrmEdit.DialogResult == DialogResult.OK)
+                    return SpecialForm.GetMethod("GetValue").Invoke(ob, null);
+                else
+                    return value;
+            }
         }
     }
 }
