@@ -12,12 +12,6 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
     /// </summary>
     public class SpecialEfuseSectionDialog_Baudrate : Form
     {
-        /// <summary>
-        /// Number of comma-separated entries in a table row that make up one setting, as in
-        /// Baudrate_ValueTable.getMatchArrayOfAddress.
-        /// </summary>
-        private const int GROUP_LENGTH = 6;
-
         private BaudrateSetting mValue = null;
 
         /// <summary>
@@ -47,13 +41,8 @@ namespace LantaTo.SpecialEfuseStruction.SpecialDialog
             String[] table = Baudrate_ValueTable.ValueTable;
             for (int i = 0; i < table.Length; i++)
             {
-                String[] group = table[i].Split(',');
-                if (group.Length != GROUP_LENGTH)
-                {
-                    continue;
-                }
-                BaudrateSetting setting = new BaudrateSetting(group);
-                // A group whose last entry is not hex has no bytes: it could be neither shown
+                BaudrateSetting setting = new BaudrateSetting(table[i].Split(','));
+                // A row whose last entry is not hex has no bytes: it could be neither shown
                 // (ToString needs the bytes) nor written, so it is left out.
                 if (setting.DataArray == null)
                 {

@@ -60,9 +60,7 @@ namespace LantaTo.Utils
 
             FileAccess.Read, FileShare.Read);
 
-            byte[] bytes = new Byte[fileStream.Length];
-
-            fileStream.Read(bytes, 0, bytes.Length);
+            byte[] bytes = new BinaryReader(fileStream).ReadBytes((int)fileStream.Length);
 
             fileStream.Close();
 
